@@ -1,0 +1,100 @@
+using System;
+using System.Windows.Forms;
+using PluginInterface;
+
+namespace Buccaneer
+{
+	/// <summary>
+	/// Add-in UserControl implementing IPlugin; every member is virtual so a concrete add-in
+	/// overrides only what it needs and inherits placeholder defaults for the rest.
+	/// </summary>
+	public class EditPluginBase : UserControl, IPlugin
+	{
+		private string myName = "EditPlugin Base";
+		private string myDescription = "Just the base of a plugin";
+		private string myAuthor = "Sam Example";
+		private string myVersion = "1.0.0";
+		private IPluginHost myHost = null;
+		
+		public EditPluginBase()
+		{
+		}
+		
+		/// <summary>
+		/// Navigation hooks only log to the console here; an add-in that does not override one
+		/// keeps this no-op behaviour.
+		/// </summary>
+		public virtual void Navigate(string text)
+		{
+			Console.WriteLine("Navigating to: "+text);
+			Console.WriteLine("Not implemented!");
+		}
+				
+		public virtual void NavigateDown()
+		{
+			Console.WriteLine("Navigating down");
+			Console.WriteLine("Not implemented!");
+		}
+
+		public virtual void NavigateUp() {
+			Console.WriteLine("Navigating up");
+			Console.WriteLine("Not implemented!");
+		}
+
+		public virtual void NavigateBack() {
+			Console.WriteLine("Navigating back");
+			Console.WriteLine("Not implemented!");
+		}
+
+		public virtual void NavigateForward() {
+			Console.WriteLine("Navigating forward");
+			Console.WriteLine("Not implemented!");
+		}
+
+		#region IPlugin Members
+
+		public virtual string Description
+		{
+			get { return myDescription; }
+		}
+
+		public virtual string Author
+		{
+			get { return myAuthor; }
+		}
+
+		/// <summary>
+		/// Null until set; the shown code never assigns it.
+		/// </summary>
+		public virtual IPluginHost Host
+		{
+			get { return myHost; }
+			set { myHost = value; }
+		}
+
+		public virtual string Name
+		{
+			get { return myName; }
+			set { myName = value; }
+		}
+
+		public virtual UserControl MainInterface
+		{
+			// Returns the control itself, so the host embeds this instance directly.
+			get { return this; }
+		}
+
+		public virtual string Version
+		{
+			get { return myVersion; }
+		}
+
+		public virtual void Initialize()
+		{
+
+		}
+
+		#endregion
+
+	}
+}
