@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using PluginInterface;
+using Buccontrols;
 
 namespace Buccaneer
 {
@@ -15,6 +17,10 @@ namespace Buccaneer
 		private string myAuthor = "Sam Example";
 		private string myVersion = "1.0.0";
 		private IPluginHost myHost = null;
+		private string myPath;
+		private PluginActions myMenuActions = new PluginActions();
+		private List<PluginAction> myActionFunctions = new List<PluginAction>();
+		private PluginForm myMainInterface = null;
 		
 		public EditPluginBase()
 		{
@@ -92,6 +98,50 @@ namespace Buccaneer
 		public virtual void Initialize()
 		{
 
+		}
+
+		public virtual string Path
+		{
+			get { return myPath; }
+			set { myPath = value; }
+		}
+
+		public virtual PluginActions MenuActions
+		{
+			get { return myMenuActions; }
+			set { myMenuActions = value; }
+		}
+
+		public virtual List<PluginAction> ActionFunctions
+		{
+			get { return myActionFunctions; }
+		}
+
+		/// <summary>
+		/// The form the host shows: made once, holding this control docked to fill it.
+		/// </summary>
+		PluginForm IPlugin.MainInterface
+		{
+			get
+			{
+				if (myMainInterface == null)
+				{
+					myMainInterface = new PluginForm();
+					myMainInterface.Text = Name;
+					Dock = DockStyle.Fill;
+					myMainInterface.Controls.Add(this);
+				}
+				return myMainInterface;
+			}
+		}
+
+		/// <summary>
+		/// The MDI parent of the form the host shows, as Plugin does with its form.
+		/// </summary>
+		public virtual PluginDaddy MainInterfaceParent
+		{
+			get { return ((IPlugin)this).MainInterface.MdiParent as PluginDaddy; }
+			set { ((IPlugin)this).MainInterface.MdiParent = value; }
 		}
 
 		#endregion

@@ -19,18 +19,18 @@ namespace ExamplePlugin
         /// Made once per Plugin; every action reaches this same form through MainInterface.
         /// </summary>
         private Interface myMainInterface = new Interface();
-        private Dictionary<string,PluginInterface.PluginAction> myMenuActions = new Dictionary<string,PluginInterface.PluginAction>();
-        private Dictionary<string,PluginInterface.PluginAction> myActionFunctions = new Dictionary<string,PluginInterface.PluginAction>();
+        private PluginInterface.PluginActions myMenuActions = new PluginInterface.PluginActions();
+        private List<PluginInterface.PluginAction> myActionFunctions = new List<PluginInterface.PluginAction>();
 
         public void Initialize()
         {
             // Clearing first lets Initialize run again without Dictionary.Add throwing on keys
             // already present.
-            myMenuActions.Clear();
+            myMenuActions.Functions.Clear();
             // Each key matches the name its action sets in its own constructor.
-            myMenuActions.Add("open",new OpenAction(this));
-            myMenuActions.Add("save",new SaveAction(this));
-            myMenuActions.Add("close",new CloseAction(this));
+            myMenuActions.Functions.Add("open",new OpenAction(this));
+            myMenuActions.Functions.Add("save",new SaveAction(this));
+            myMenuActions.Functions.Add("close",new CloseAction(this));
         }
 
         public void Activate()
@@ -120,13 +120,13 @@ namespace ExamplePlugin
             }
         }
 
-        public Dictionary<string, PluginInterface.PluginAction> MenuActions
+        public PluginInterface.PluginActions MenuActions
         {
             get
             { 
                 return myMenuActions;
             }
-            // Replacing the dictionary drops the actions that Initialize added.
+            // Replacing the menu actions drops the actions that Initialize added.
             set 
             {
              myMenuActions = value;
@@ -134,10 +134,10 @@ namespace ExamplePlugin
         }
 
         /// <summary>
-        /// Only a getter, so callers can change entries but cannot swap the dictionary, unlike
+        /// Only a getter, so callers can change entries but cannot swap the list, unlike
         /// MenuActions.
         /// </summary>
-        public Dictionary<string, PluginInterface.PluginAction> ActionFunctions
+        public List<PluginInterface.PluginAction> ActionFunctions
         {
             get
             { 

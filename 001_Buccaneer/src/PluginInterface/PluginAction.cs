@@ -100,6 +100,16 @@ namespace PluginInterface
         public Buccaneer.PluginDaddy pluginDaddy;
 
         /// <summary>
+        /// The name of the action, the key it is acted upon by
+        /// </summary>
+        public string name;
+
+        /// <summary>
+        /// The plugin this action belongs to, whose main interface it works on
+        /// </summary>
+        public IPlugin plugin;
+
+        /// <summary>
         /// The function that resides in the action
         /// </summary>
         public ActionFunction func;

@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace Buccaneer
+{
+    /// <summary>
+    /// The start of the program.
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// Runs the main window.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new PluginDaddy());
+        }
+    }
+}
