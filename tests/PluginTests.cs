@@ -57,6 +57,11 @@ namespace Buccaneer.Tests
             editor.LoadText("");
             daddy.RunCommand("open " + path);
             Assert.Equal(text, editor.GetText());
+
+            daddy.RunCommand("close");
+            Assert.False(editor.Visible);
+            Assert.Same(editor, Choose(daddy, "ExamplePlugin").MainInterface);
+            Assert.True(editor.Visible);
         }
 
         [Fact]

@@ -16,5 +16,19 @@ namespace Buccontrols
         {
             ((Buccaneer.PluginDaddy)MdiParent).PluginServices.Act(action, actionParams);
         }
+
+        /// <summary>
+        /// Hides the form when it is closed by the user or a close action, so the host can show it again;
+        /// closing the main window still closes it.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
+            base.OnFormClosing(e);
+        }
     }
 }
