@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using PluginInterface;
 using Buccontrols;
 
 namespace Buccaneer
