@@ -35,6 +35,26 @@ namespace Buccaneer.Tests
             return daddy.PluginServices.AvailablePlugins.Find(name).Instance;
         }
 
+        // closes the file dialog that the next action shows, as a user cancels it
+        static void CancelNextDialog()
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Modal)
+                    {
+                        timer.Dispose();
+                        form.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
         static string TempFile()
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".txt");
@@ -83,6 +103,11 @@ namespace Buccaneer.Tests
                 Assert.Equal(ActionResult.exception, plugin.MenuActions.Functions["open"].Execute(new[] { held }));
             }
             Assert.Contains("(x) Het ging mis bij het lezen van het bestand!", output.ToString());
+
+            CancelNextDialog();
+            Assert.Equal(ActionResult.success, plugin.MenuActions.Functions["open"].Execute(null));
+            CancelNextDialog();
+            Assert.Equal(ActionResult.success, plugin.MenuActions.Functions["save"].Execute(null));
             Assert.Equal("kept", editor.GetText());
         }
 

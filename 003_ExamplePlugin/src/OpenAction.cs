@@ -26,14 +26,20 @@ namespace ExamplePlugin
             // args[0] is never read on null.
             if (args == null || args[0]=="")
             {
-                OpenFileDialog ofd = new OpenFileDialog();
-                ofd.DefaultExt = "*.txt";
-                ofd.Filter = "Tekstbestanden|*.txt|Alle bestanden|*.*";
-                ofd.RestoreDirectory = true;
-                ofd.Title = "Open een tekstbestand";
-                ofd.ValidateNames = true;
-                ofd.ShowDialog(plugin.MainInterface);
-                filename = ofd.FileName;
+                using (OpenFileDialog ofd = new OpenFileDialog())
+                {
+                    ofd.DefaultExt = "*.txt";
+                    ofd.Filter = "Tekstbestanden|*.txt|Alle bestanden|*.*";
+                    ofd.RestoreDirectory = true;
+                    ofd.Title = "Open een tekstbestand";
+                    ofd.ValidateNames = true;
+                    // A cancelled or closed dialog opens nothing.
+                    if (ofd.ShowDialog(plugin.MainInterface) != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    filename = ofd.FileName;
+                }
             }
             else
             { 

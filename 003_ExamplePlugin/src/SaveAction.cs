@@ -26,14 +26,20 @@ namespace ExamplePlugin
             // first so args[0] is never read on null.
             if (args == null ||args[0]=="")
             {
-                SaveFileDialog ofd = new SaveFileDialog();
-                ofd.DefaultExt = "*.txt";
-                ofd.Filter = "Tekstbestanden|*.txt|Alle bestanden|*.*";
-                ofd.RestoreDirectory = true;
-                ofd.Title = "Open een tekstbestand";
-                ofd.ValidateNames = true;
-                ofd.ShowDialog(plugin.MainInterface);
-                filename = ofd.FileName;
+                using (SaveFileDialog ofd = new SaveFileDialog())
+                {
+                    ofd.DefaultExt = "*.txt";
+                    ofd.Filter = "Tekstbestanden|*.txt|Alle bestanden|*.*";
+                    ofd.RestoreDirectory = true;
+                    ofd.Title = "Open een tekstbestand";
+                    ofd.ValidateNames = true;
+                    // A cancelled or closed dialog saves nothing.
+                    if (ofd.ShowDialog(plugin.MainInterface) != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    filename = ofd.FileName;
+                }
             }
             else
             {
@@ -43,11 +49,18 @@ namespace ExamplePlugin
             StreamWriter sw = new StreamWriter(filename);
             Buccontrols.Options.WriteComment("(i) filename: " + filename);
             Buccontrols.Options.WriteComment("(i) sw: " + sw.ToString());
-            // The as-cast needs MainInterface to be an Interface, as Plugin supplies.
-            sw.Write((plugin.MainInterface as Interface).GetText());
-            sw.Close();
-            sw.Dispose();
-            sw = null;
+            try
+            {
+                // The as-cast needs MainInterface to be an Interface, as Plugin supplies.
+                sw.Write((plugin.MainInterface as Interface).GetText());
+            }
+            finally
+            {
+                // Closed even when writing fails, so the file is not left open.
+                sw.Close();
+                sw.Dispose();
+                sw = null;
+            }
         }
 
         public void ReadWriteError(string[] args)

@@ -65,7 +65,7 @@ namespace Buccaneer
                 FileInfo fileInfo = new FileInfo(currentFile);
 
                 // check if it is a .dll file, assemblies are stored in a dynamic linked library
-                if (fileInfo.Extension.Equals(".dll"))
+                if (fileInfo.Extension.Equals(".dll", StringComparison.OrdinalIgnoreCase))
                 {
                     // Add the plugin
                     AddPlugin(currentFile);

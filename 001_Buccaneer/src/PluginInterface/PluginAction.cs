@@ -180,15 +180,15 @@ namespace PluginInterface
             }
         }
 
-        // returns false as soon as one of the parameters is optional
+        // returns true as soon as one of the parameters is required
         private bool notOnlyOptionalPars()
         {
             foreach (string arg in pars.Keys)
             {
-                if (pars[arg].StartsWith("optional:") || pars[arg].StartsWith("opt:"))
-                    return false;
+                if (!(pars[arg].StartsWith("optional:") || pars[arg].StartsWith("opt:")))
+                    return true;
             }
-            return true;
+            return false;
         }
     }
 }
