@@ -26,19 +26,19 @@ namespace ExamplePlugin
             // first so args[0] is never read on null.
             if (args == null ||args[0]=="")
             {
-                using (SaveFileDialog ofd = new SaveFileDialog())
+                using (SaveFileDialog sfd = new SaveFileDialog())
                 {
-                    ofd.DefaultExt = "*.txt";
-                    ofd.Filter = "Tekstbestanden|*.txt|Alle bestanden|*.*";
-                    ofd.RestoreDirectory = true;
-                    ofd.Title = "Open een tekstbestand";
-                    ofd.ValidateNames = true;
+                    sfd.DefaultExt = "*.txt";
+                    sfd.Filter = "Tekstbestanden|*.txt|Alle bestanden|*.*";
+                    sfd.RestoreDirectory = true;
+                    sfd.Title = "Open een tekstbestand";
+                    sfd.ValidateNames = true;
                     // A cancelled or closed dialog saves nothing.
-                    if (ofd.ShowDialog(plugin.MainInterface) != DialogResult.OK)
+                    if (sfd.ShowDialog(plugin.MainInterface) != DialogResult.OK)
                     {
                         return;
                     }
-                    filename = ofd.FileName;
+                    filename = sfd.FileName;
                 }
             }
             else
