@@ -14,11 +14,11 @@ namespace ExamplePlugin
         }
 
         /// <summary>
-        /// Args are ignored; the cast requires the plugin's MainInterface to be a Form.
+        /// Args are ignored; the plugin's MainInterface is closed.
         /// </summary>
         public void ClosePlugin(string[] args)
         {
-            ((Form)plugin.MainInterface).Close();
+            plugin.MainInterface.Close();
         }
     }
 }

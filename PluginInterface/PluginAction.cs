@@ -140,7 +140,6 @@ namespace PluginInterface
                 try
                 {
                     // get the type of the exception that occured in this execution
-                    Type exceptionType = e.GetType();
                     string exceptionTypeString = e.GetType().ToString();
 
                     // check if the exception was registerd, if so run the action inlay for that exception type.
