@@ -70,7 +70,7 @@ namespace Buccaneer
 		}
 
 		/// <summary>
-		/// Null until set; the shown code never assigns it.
+		/// Null until set; the host sets it when it loads the plugin.
 		/// </summary>
 		public virtual IPluginHost Host
 		{
